@@ -51,8 +51,8 @@ namespace Chroma_Rework.Pages.ViewModel
 
 
         /// <summary>
-        /// Each_Core and stop are the only Sysmon members called here; the worker thread runs
-        /// Each_Core and every start or stop path calls stop.
+        /// The worker thread runs Each_Core or Systemmonitor_total, and every start or stop path
+        /// calls stop.
         /// </summary>
         Systemmonitor Sysmon = new Systemmonitor();
 
@@ -623,8 +623,9 @@ namespace Chroma_Rework.Pages.ViewModel
             // launch nothing while one copy is running.
             if (Process.GetProcessesByName("Chroma").Length == 0)
             {
-                clock_start = clock_stop;
-                clock_stop = clock_start;
+                (clock_start, clock_stop) = (clock_stop, clock_start);
+                OnPropertyChanged("clock_start_button");
+                OnPropertyChanged("clock_stop_button");
 
                 // No window is shown and no shell is used; the relative file name is resolved by
                 // the process loader, not by this code.
@@ -652,8 +653,9 @@ namespace Chroma_Rework.Pages.ViewModel
             Process[] bla = Process.GetProcessesByName("Chroma");
             if (bla.Length != 0)
             {
-                clock_start = clock_stop;
-                clock_stop = clock_start;
+                (clock_start, clock_stop) = (clock_stop, clock_start);
+                OnPropertyChanged("clock_start_button");
+                OnPropertyChanged("clock_stop_button");
                 bla[0].Kill();
             }
             // Sysmon is stopped even when no clock process was found.
@@ -704,6 +706,10 @@ namespace Chroma_Rework.Pages.ViewModel
         }
         private void start_total()
         {
+            demoThread?.Abort();
+            stop_clock();
+            demoThread = new Thread(Sysmon.Systemmonitor_total);
+            demoThread.Start();
         }
 
         /// <summary>
@@ -1567,7 +1573,7 @@ namespace Chroma_Rework.Pages.ViewModel
             {
                 foreach (Tuple<string, string> key in the_Soundboar_Model.ToolList)
                 {
-                    if (key.Item1.Equals("x"))
+                    if (key.Item1.Equals("X"))
                     {
                         return (Path.GetFileNameWithoutExtension(key.Item2));
                     }
