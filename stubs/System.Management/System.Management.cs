@@ -1,5 +1,4 @@
 // Stand-in for System.Management (WMI, a service of Windows): answers the processor query of the system monitor from this machine's processor count.
-using System;
 using System.Collections.Generic;
 
 namespace System.Management
