@@ -81,6 +81,7 @@ namespace Chroma_Rework.Pages.Models
                             PerformanceCounter ramCounter = new PerformanceCounter("Memory", "Available MBytes");
                             ulong totalMemory = new ComputerInfo().TotalPhysicalMemory / 1000000;
                             float availableBytes = totalMemory - ramCounter.NextValue();
+                            ramCounter.Dispose();
                          
                             totalMemory = totalMemory / 5; //since we want to determine the fields, 20% per Row
                             float pro = availableBytes / totalMemory;//in which field does this lead to
@@ -158,6 +159,7 @@ namespace Chroma_Rework.Pages.Models
                     PerformanceCounter ramCounter = new PerformanceCounter("Memory", "Available MBytes");
                     ulong totalMemory = new ComputerInfo().TotalPhysicalMemory / 1000000;
                     float availableBytes = totalMemory - ramCounter.NextValue();
+                    ramCounter.Dispose();
 
                     totalMemory = totalMemory/5; 
                     //since we want to determine the fields, 20% per each of the 5 keys

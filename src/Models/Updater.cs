@@ -16,7 +16,7 @@ namespace Chroma_Rework.Pages.Models
                 string downloadurl = "";
                 string filename = "";
                 System.Version version = null;
-                string updateurl = "http://download.zalnetor.example/chroma_suite.xml";
+                string updateurl = "https://download.zalnetor.example/chroma_suite.xml";
                 XmlTextReader m_xmltr = null;//now that we read from the web, just read it like you would do to read from a file.
                 try
                 {
@@ -112,6 +112,10 @@ namespace Chroma_Rework.Pages.Models
 
 
 
+                }
+                else if (version == null)
+                {
+                    MessageBox.Show("Could not check for updates. Please try it later.", "Chroma Update");
                 }
                 else
                 {
