@@ -37,12 +37,12 @@ namespace Chroma_Rework.Pages.Models
         /// </summary>
         public void read_the_clock()
         {
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
             using (var file = new StreamReader(@"chromaclock.json"))
             {
                 JObject obj = JObject.Parse(file.ReadToEnd());
 
-                _theColorsClock = (ColorPallete)serializer1.Deserialize(new JTokenReader(obj), typeof(ColorPallete));
+                _theColorsClock = (ColorPallete)serializer.Deserialize(new JTokenReader(obj), typeof(ColorPallete));
             }
         }
 
@@ -51,12 +51,12 @@ namespace Chroma_Rework.Pages.Models
         /// </summary>
         public void read_the_chromitor()
         {
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
             using (var file = new StreamReader(@"chromitor.json"))
             {
                 JObject obj = JObject.Parse(file.ReadToEnd());
 
-                The_Colors_Sysmon = (ColorPaletteSysmom)serializer1.Deserialize(new JTokenReader(obj), typeof(ColorPaletteSysmom));
+                The_Colors_Sysmon = (ColorPaletteSysmom)serializer.Deserialize(new JTokenReader(obj), typeof(ColorPaletteSysmom));
             }
         }
 
@@ -65,10 +65,10 @@ namespace Chroma_Rework.Pages.Models
         /// </summary>
         public void read_the_loop(string filename)
         {
-            List<RecordingObject> colPallete = the_loop_list;
+            List<RecordingObject> loop = the_loop_list;
             try
             {
-                colPallete = JsonConvert.DeserializeObject<List<RecordingObject>>(File.ReadAllText(filename));
+                loop = JsonConvert.DeserializeObject<List<RecordingObject>>(File.ReadAllText(filename));
 
             }
             catch (Exception)
@@ -76,25 +76,25 @@ namespace Chroma_Rework.Pages.Models
                 MessageBox.Show("Please select a proper Loop");
             }
 
-            the_loop_list = colPallete;
+            the_loop_list = loop;
         }
         /// <summary>
         /// Reads the Profile from a given pathname.
         /// </summary>
         public void read_the_profile(string filename)
         {
-            List<ProfileObject> colPallete = the_profile_list;
+            List<ProfileObject> profile = the_profile_list;
 
             try
             {
-                colPallete = JsonConvert.DeserializeObject<List<ProfileObject>>(File.ReadAllText(filename));
+                profile = JsonConvert.DeserializeObject<List<ProfileObject>>(File.ReadAllText(filename));
             }
             catch (Exception)
             {
                 MessageBox.Show("Please select a proper Profile");
             }
 
-            the_profile_list = colPallete;
+            the_profile_list = profile;
         }
 
         public ColorPallete the_Colors
@@ -113,25 +113,25 @@ namespace Chroma_Rework.Pages.Models
 
         public void write_colors_clock()
         {
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
 
 
             using (var file = new StreamWriter(@"chromaclock.json"))
             using (JsonWriter writer = new JsonTextWriter(file))
             {
-                serializer1.Serialize(writer, _theColorsClock);
+                serializer.Serialize(writer, _theColorsClock);
             }
 
         }
         public void write_colors_sysmon()
         {
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
 
 
             using (var file = new StreamWriter(@"chromitor.json"))
             using (JsonWriter writer = new JsonTextWriter(file))
             {
-                serializer1.Serialize(writer, The_Colors_Sysmon);
+                serializer.Serialize(writer, The_Colors_Sysmon);
             }
 
         }
@@ -139,12 +139,12 @@ namespace Chroma_Rework.Pages.Models
         public void write_the_loop(string filename)
         {
 
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
             using (var file = new StreamWriter(filename))
             using (JsonWriter writer = new JsonTextWriter(file))
             {
 
-                serializer1.Serialize(writer, the_loop_list);
+                serializer.Serialize(writer, the_loop_list);
 
             }
 
@@ -153,12 +153,12 @@ namespace Chroma_Rework.Pages.Models
         public void write_the_profile(string filename)
         {
 
-            var serializer1 = new JsonSerializer();
+            var serializer = new JsonSerializer();
             using (var file = new StreamWriter(filename))
             using (JsonWriter writer = new JsonTextWriter(file))
             {
 
-                serializer1.Serialize(writer, the_profile_list);
+                serializer.Serialize(writer, the_profile_list);
 
             }
 

@@ -80,15 +80,15 @@ namespace Chroma_Rework.Pages.Models
                             
                             PerformanceCounter ramCounter = new PerformanceCounter("Memory", "Available MBytes");
                             ulong totalMemory = new ComputerInfo().TotalPhysicalMemory / 1000000;
-                            float availableBytes = totalMemory - ramCounter.NextValue();
+                            float usedMemory = totalMemory - ramCounter.NextValue();
                             ramCounter.Dispose();
                          
                             totalMemory = totalMemory / 5; //since we want to determine the fields, 20% per Row
-                            float pro = availableBytes / totalMemory;//in which field does this lead to
+                            float memoryRows = usedMemory / totalMemory;//in which field does this lead to
 
                             if (Memory_active)//draws the memory usage
                             {
-                                for (int j = 0; j < pro - 1; j++)
+                                for (int j = 0; j < memoryRows - 1; j++)
                                 {
 
                                     MyKey[(6 - j) - 1, 18] = new Color((uint)Memory);
@@ -158,13 +158,13 @@ namespace Chroma_Rework.Pages.Models
                     //memory gfx
                     PerformanceCounter ramCounter = new PerformanceCounter("Memory", "Available MBytes");
                     ulong totalMemory = new ComputerInfo().TotalPhysicalMemory / 1000000;
-                    float availableBytes = totalMemory - ramCounter.NextValue();
+                    float usedMemory = totalMemory - ramCounter.NextValue();
                     ramCounter.Dispose();
 
                     totalMemory = totalMemory/5; 
                     //since we want to determine the fields, 20% per each of the 5 keys
-                    float pro = availableBytes / totalMemory;//in which field does this lead to
-                    for (int j = 0; j < pro-1; j++)
+                    float memoryRows = usedMemory / totalMemory;//in which field does this lead to
+                    for (int j = 0; j < memoryRows-1; j++)
                     {
                         MyKey[(6 - j) - 1, 18] = new Color((uint)Color.Blue);
                         MyKey[(6 - j) - 1, 19] = new Color((uint)Color.Blue);

@@ -629,7 +629,7 @@ namespace Chroma_Rework.Pages.ViewModel
 
                 // No window is shown and no shell is used; the relative file name is resolved by
                 // the process loader, not by this code.
-                ProcessStartInfo something = new ProcessStartInfo
+                ProcessStartInfo startInfo = new ProcessStartInfo
                 {
                     RedirectStandardOutput = true,
                     UseShellExecute = false,
@@ -638,11 +638,11 @@ namespace Chroma_Rework.Pages.ViewModel
                     WindowStyle = ProcessWindowStyle.Hidden
                 };
                
-                Process bla = new Process
+                Process clock = new Process
                 {
-                    StartInfo = something
+                    StartInfo = startInfo
                 };
-                bla.Start();
+                clock.Start();
             }
         }
         /// <summary>
@@ -650,13 +650,13 @@ namespace Chroma_Rework.Pages.ViewModel
         /// </summary>
         private void stop_clock()
         {
-            Process[] bla = Process.GetProcessesByName("Chroma");
-            if (bla.Length != 0)
+            Process[] clockProcesses = Process.GetProcessesByName("Chroma");
+            if (clockProcesses.Length != 0)
             {
                 (clock_start, clock_stop) = (clock_stop, clock_start);
                 OnPropertyChanged("clock_start_button");
                 OnPropertyChanged("clock_stop_button");
-                bla[0].Kill();
+                clockProcesses[0].Kill();
             }
             // Sysmon is stopped even when no clock process was found.
             Sysmon.stop();
@@ -820,12 +820,12 @@ namespace Chroma_Rework.Pages.ViewModel
         public void end_all(Object sender, ExitEventArgs e)
         {
             demoThread?.Abort();
-            Process[] bla = Process.GetProcessesByName("Chroma");
+            Process[] clockProcesses = Process.GetProcessesByName("Chroma");
             the_Soundboar_Model.end_all();
 
-            if (bla.Length != 0)
+            if (clockProcesses.Length != 0)
             {
-                bla[0].Kill();
+                clockProcesses[0].Kill();
             }
         }
 
