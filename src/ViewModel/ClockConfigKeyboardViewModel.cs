@@ -17,7 +17,7 @@ namespace Chroma_Rework.Pages.ViewModel
     /// <summary>
     /// View model behind the lighting, system monitor and soundboard pages. Colour and enable
     /// settings live in the_Model, sound bindings in the_Soundboar_Model, and a single worker
-    /// thread slot (demoThread) is shared by the system monitor and the music mode.
+    /// thread slot (workerThread) is shared by the system monitor and the music mode.
     /// </summary>
     class ClockConfigKeyboardViewModel : BindableBase
     {
@@ -65,7 +65,7 @@ namespace Chroma_Rework.Pages.ViewModel
         /// whatever thread is stored here first, so at most one of them runs from this view model
         /// at a time.
         /// </summary>
-        private Thread demoThread;
+        private Thread workerThread;
 
         /// <summary>
         /// Settings are read before any binding queries the colour getters; those getters
@@ -616,7 +616,7 @@ namespace Chroma_Rework.Pages.ViewModel
 
             // The null-conditional call skips the abort when no worker thread has been started
             // yet.
-            demoThread?.Abort();
+            workerThread?.Abort();
             Sysmon.stop();
 
             // The name is given without ".exe", as GetProcessesByName expects. Repeated clicks
@@ -669,13 +669,13 @@ namespace Chroma_Rework.Pages.ViewModel
         /// </summary>
         private void start_each()
         {
-            demoThread?.Abort();
+            workerThread?.Abort();
             stop_clock();
-            demoThread = new Thread(start_each_core);
-            demoThread.Start();
+            workerThread = new Thread(start_each_core);
+            workerThread.Start();
         }
         /// <summary>
-        /// Runs on demoThread. All colours and flags are read from the model once, when the thread
+        /// Runs on workerThread. All colours and flags are read from the model once, when the thread
         /// starts; later edits reach the monitor only after a restart.
         /// </summary>
         private void start_each_core()
@@ -706,21 +706,21 @@ namespace Chroma_Rework.Pages.ViewModel
         }
         private void start_total()
         {
-            demoThread?.Abort();
+            workerThread?.Abort();
             stop_clock();
-            demoThread = new Thread(Sysmon.Systemmonitor_total);
-            demoThread.Start();
+            workerThread = new Thread(Sysmon.Systemmonitor_total);
+            workerThread.Start();
         }
 
         /// <summary>
-        /// Sysmon.stop runs only when a thread was ever started; demoThread is not cleared
+        /// Sysmon.stop runs only when a thread was ever started; workerThread is not cleared
         /// afterwards.
         /// </summary>
         private void stop_Thread()
         {
-            if (demoThread != null)
+            if (workerThread != null)
             { 
-                demoThread.Abort();
+                workerThread.Abort();
                 Sysmon.stop();
             }
         }
@@ -754,9 +754,9 @@ namespace Chroma_Rework.Pages.ViewModel
             the_Soundboar_Model.run_the_app = true;
 
             // Aborts whichever worker holds the slot, including the system monitor thread.
-            demoThread?.Abort();
-            demoThread = new Thread(the_Soundboar_Model.light_it);
-            demoThread.Start();
+            workerThread?.Abort();
+            workerThread = new Thread(the_Soundboar_Model.light_it);
+            workerThread.Start();
         }
 
         /// <summary>
@@ -767,7 +767,7 @@ namespace Chroma_Rework.Pages.ViewModel
         {
             the_Soundboar_Model.run_the_app = false;
 
-            demoThread?.Abort();
+            workerThread?.Abort();
         }
 
 
@@ -819,7 +819,7 @@ namespace Chroma_Rework.Pages.ViewModel
         /// </summary>
         public void end_all(Object sender, ExitEventArgs e)
         {
-            demoThread?.Abort();
+            workerThread?.Abort();
             Process[] clockProcesses = Process.GetProcessesByName("Chroma");
             the_Soundboar_Model.end_all();
 
