@@ -67,7 +67,7 @@ namespace Chroma_Rework.Tests
             Thread music = new Thread(soundboard.light_it);
             music.Start();
 
-            bool lit = SpinWait.SpinUntil(() => (uint)Chroma.Instance.Keyboard[5, 21] != (uint)Color.Black, 2000);
+            bool lit = SpinWait.SpinUntil(() => !Chroma.Instance.Keyboard[5, 21].Equals(Color.Black), 2000);
             soundboard.run_the_app = false;
 
             Assert.True(lit);

@@ -50,19 +50,19 @@ namespace Chroma_Rework.Tests
             Color background = new Color(10, 20, 30);
             Color seperator = new Color(200, 100, 0);
             run_until(() => new Systemmonitor().Each_Core(10, 20, 30, 255, 0, 0, 200, 100, 0, 0, 0, 255, true, true, true, true),
-                      () => (uint)keyboard[0, 1] == (uint)seperator);
+                      () => keyboard[0, 1].Equals(seperator));
             Assert.Equal(background, keyboard[0, 0]);
             Assert.Equal(seperator, keyboard[5, 1]);
 
             run_until(() => new Systemmonitor().Each_Core(10, 20, 30, 255, 0, 0, 200, 100, 0, 0, 0, 255, false, true, true, true),
-                      () => (uint)keyboard[0, 1] == (uint)seperator);
+                      () => keyboard[0, 1].Equals(seperator));
             Assert.Equal(Color.Black, keyboard[0, 0]);
         }
 
         [Fact]
         public void Systemmonitor_total_draws_yellow_separators_and_stop_clears_the_keyboard()
         {
-            run_until(new Systemmonitor().Systemmonitor_total, () => (uint)keyboard[0, 1] == (uint)Color.Yellow);
+            run_until(new Systemmonitor().Systemmonitor_total, () => keyboard[0, 1].Equals(Color.Yellow));
             Assert.Equal(Color.Yellow, keyboard[5, 1]);
             Assert.Equal(Color.Yellow, keyboard[0, 14]);
             Assert.Equal(Color.Black, keyboard[0, 0]);

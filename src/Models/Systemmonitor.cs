@@ -45,7 +45,7 @@ namespace Chroma_Rework.Pages.Models
                     {
                         for (int w = 0; w < 6; w++)
                         {
-                            MyKey[w, 1] = new Color((uint)Seperator);
+                            MyKey[w, 1] = Seperator;
                         }
                     }
                     for (int x = 0; x < cores; x++)
@@ -63,8 +63,8 @@ namespace Chroma_Rework.Pages.Models
                                     if (j < 6)
                                     {
 
-                                        MyKey[(6 - j) - 1, x + column_CPU] = new Color((uint)Cpuload);
-                                        MyKey[(6 - j) - 1, x + 1 + column_CPU] = new Color((uint)Cpuload);
+                                        MyKey[(6 - j) - 1, x + column_CPU] = Cpuload;
+                                        MyKey[(6 - j) - 1, x + 1 + column_CPU] = Cpuload;
                                     }
                                 }
                             }
@@ -72,7 +72,7 @@ namespace Chroma_Rework.Pages.Models
                             {
                                 for (int w = 0; w < 6; w++)
                                 {
-                                    MyKey[w, x + 2 + column_CPU] = new Color((uint)Seperator);
+                                    MyKey[w, x + 2 + column_CPU] = Seperator;
                                 }
                             }
                            
@@ -91,10 +91,10 @@ namespace Chroma_Rework.Pages.Models
                                 for (int j = 0; j < memoryRows - 1; j++)
                                 {
 
-                                    MyKey[(6 - j) - 1, 18] = new Color((uint)Memory);
-                                    MyKey[(6 - j) - 1, 19] = new Color((uint)Memory);
-                                    MyKey[(6 - j) - 1, 20] = new Color((uint)Memory);
-                                    MyKey[(6 - j) - 1, 21] = new Color((uint)Memory);
+                                    MyKey[(6 - j) - 1, 18] = Memory;
+                                    MyKey[(6 - j) - 1, 19] = Memory;
+                                    MyKey[(6 - j) - 1, 20] = Memory;
+                                    MyKey[(6 - j) - 1, 21] = Memory;
 
                                 }
                             }
@@ -136,7 +136,7 @@ namespace Chroma_Rework.Pages.Models
                
                 for (int i = 0; i < 6; i++)
                 {
-                    MyKey[i, 1] = new Color((uint)Color.Yellow);//draws the first seperator between the header and the CPU
+                    MyKey[i, 1] = Color.Yellow;//draws the first seperator between the header and the CPU
                 }
                 float currentCPU = cpuCounter.NextValue()/16;
 
@@ -146,13 +146,13 @@ namespace Chroma_Rework.Pages.Models
                     {
                         if (j < 6)
                         {   
-                            MyKey[(6 - j) - 1, i] = new Color((uint)Color.Red);
+                            MyKey[(6 - j) - 1, i] = Color.Red;
                         }
                     }
 
                     for (int w = 0; w < 6; w++)
                     { //the seperator after the total cpu bar
-                        MyKey[w, 14] = new Color((uint)Color.Yellow);
+                        MyKey[w, 14] = Color.Yellow;
                     }
 
                     //memory gfx
@@ -166,10 +166,10 @@ namespace Chroma_Rework.Pages.Models
                     float memoryRows = usedMemory / totalMemory;//in which field does this lead to
                     for (int j = 0; j < memoryRows-1; j++)
                     {
-                        MyKey[(6 - j) - 1, 18] = new Color((uint)Color.Blue);
-                        MyKey[(6 - j) - 1, 19] = new Color((uint)Color.Blue);
-                        MyKey[(6 - j) - 1, 20] = new Color((uint)Color.Blue);
-                        MyKey[(6 - j) - 1, 21] = new Color((uint)Color.Blue);
+                        MyKey[(6 - j) - 1, 18] = Color.Blue;
+                        MyKey[(6 - j) - 1, 19] = Color.Blue;
+                        MyKey[(6 - j) - 1, 20] = Color.Blue;
+                        MyKey[(6 - j) - 1, 21] = Color.Blue;
 
                     }
                 }

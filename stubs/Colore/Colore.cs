@@ -12,16 +12,6 @@ namespace Corale.Colore.Core
             value = (uint)(red | green << 8 | blue << 16);
         }
 
-        public Color(uint value)
-        {
-            this.value = value;
-        }
-
-        public static explicit operator uint(Color color)
-        {
-            return color.value;
-        }
-
         public static readonly Color Black = new Color(0, 0, 0);
         public static readonly Color Red = new Color(255, 0, 0);
         public static readonly Color Yellow = new Color(255, 255, 0);
