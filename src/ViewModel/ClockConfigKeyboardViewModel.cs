@@ -111,10 +111,9 @@ namespace Chroma_Rework.Pages.ViewModel
             {
                 // The getter reads the model copy, not this field, unless the model entry is null.
                 _Background = value;
-                // value.R is already a byte, so Convert.ToByte cannot fail here.
-                the_Model.the_Colors.Background.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Background.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Background.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Background.Red = value.R;
+                the_Model.the_Colors.Background.Green = value.G;
+                the_Model.the_Colors.Background.Blue = value.B;
                 // Every change is written at once, so a colour picker that fires per step writes
                 // once per step.
                 the_Model.write_colors_clock();
@@ -134,9 +133,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _Hours = value;
-                the_Model.the_Colors.Hours.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Hours.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Hours.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Hours.Red = value.R;
+                the_Model.the_Colors.Hours.Green = value.G;
+                the_Model.the_Colors.Hours.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -153,9 +152,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _Minutes_0X = value;
-                the_Model.the_Colors.Minutes_0X.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Minutes_0X.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Minutes_0X.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Minutes_0X.Red = value.R;
+                the_Model.the_Colors.Minutes_0X.Green = value.G;
+                the_Model.the_Colors.Minutes_0X.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -172,9 +171,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _Minutes_X0 = value;
-                the_Model.the_Colors.Minutes_X0.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Minutes_X0.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Minutes_X0.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Minutes_X0.Red = value.R;
+                the_Model.the_Colors.Minutes_X0.Green = value.G;
+                the_Model.the_Colors.Minutes_X0.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -191,9 +190,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _Seconds = value;
-                the_Model.the_Colors.Seconds.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Seconds.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Seconds.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Seconds.Red = value.R;
+                the_Model.the_Colors.Seconds.Green = value.G;
+                the_Model.the_Colors.Seconds.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -210,9 +209,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _AM = value;
-                the_Model.the_Colors.AM.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.AM.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.AM.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.AM.Red = value.R;
+                the_Model.the_Colors.AM.Green = value.G;
+                the_Model.the_Colors.AM.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -229,9 +228,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors.PM.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.PM.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.PM.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.PM.Red = value.R;
+                the_Model.the_Colors.PM.Green = value.G;
+                the_Model.the_Colors.PM.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -250,9 +249,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors.Mouse_Background.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Mouse_Background.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Mouse_Background.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Mouse_Background.Red = value.R;
+                the_Model.the_Colors.Mouse_Background.Green = value.G;
+                the_Model.the_Colors.Mouse_Background.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -269,9 +268,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors.Mouse_Seconds.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Mouse_Seconds.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Mouse_Seconds.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Mouse_Seconds.Red = value.R;
+                the_Model.the_Colors.Mouse_Seconds.Green = value.G;
+                the_Model.the_Colors.Mouse_Seconds.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -289,9 +288,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors.Mousemat_Background.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Mousemat_Background.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Mousemat_Background.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Mousemat_Background.Red = value.R;
+                the_Model.the_Colors.Mousemat_Background.Green = value.G;
+                the_Model.the_Colors.Mousemat_Background.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -310,9 +309,9 @@ namespace Chroma_Rework.Pages.ViewModel
             {
 
                 _PM = value;
-                the_Model.the_Colors.Mousemat_Seconds.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors.Mousemat_Seconds.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors.Mousemat_Seconds.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors.Mousemat_Seconds.Red = value.R;
+                the_Model.the_Colors.Mousemat_Seconds.Green = value.G;
+                the_Model.the_Colors.Mousemat_Seconds.Blue = value.B;
                 the_Model.write_colors_clock();
             }
         }
@@ -331,9 +330,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors_sysmon.Background.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors_sysmon.Background.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors_sysmon.Background.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors_sysmon.Background.Red = value.R;
+                the_Model.the_Colors_sysmon.Background.Green = value.G;
+                the_Model.the_Colors_sysmon.Background.Blue = value.B;
                 the_Model.write_colors_sysmon();
             }
         }
@@ -354,9 +353,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors_sysmon.CPULoad.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors_sysmon.CPULoad.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors_sysmon.CPULoad.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors_sysmon.CPULoad.Red = value.R;
+                the_Model.the_Colors_sysmon.CPULoad.Green = value.G;
+                the_Model.the_Colors_sysmon.CPULoad.Blue = value.B;
                 the_Model.write_colors_sysmon();
             }
         }
@@ -375,9 +374,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors_sysmon.PlaceHolder.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors_sysmon.PlaceHolder.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors_sysmon.PlaceHolder.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors_sysmon.PlaceHolder.Red = value.R;
+                the_Model.the_Colors_sysmon.PlaceHolder.Green = value.G;
+                the_Model.the_Colors_sysmon.PlaceHolder.Blue = value.B;
                 the_Model.write_colors_sysmon();
             }
         }
@@ -397,9 +396,9 @@ namespace Chroma_Rework.Pages.ViewModel
             set
             {
                 _PM = value;
-                the_Model.the_Colors_sysmon.Ram.Red = Convert.ToByte(value.R);
-                the_Model.the_Colors_sysmon.Ram.Green = Convert.ToByte(value.G);
-                the_Model.the_Colors_sysmon.Ram.Blue = Convert.ToByte(value.B);
+                the_Model.the_Colors_sysmon.Ram.Red = value.R;
+                the_Model.the_Colors_sysmon.Ram.Green = value.G;
+                the_Model.the_Colors_sysmon.Ram.Blue = value.B;
                 the_Model.write_colors_sysmon();
             }
         }
