@@ -596,15 +596,15 @@ namespace Chroma_Rework.Pages.ViewModel
         /// Each read of a command property builds a new DelegateCommand with no CanExecute, so the
         /// bound control is always enabled.
         /// </summary>
-        public ICommand Start_Each { get { return new DelegateCommand(new Action(start_each)); } }
-        public ICommand Start_total { get { return new DelegateCommand(new Action(start_total)); } }
-        public ICommand Stop_Thread { get { return new DelegateCommand(new Action(stop_Thread)); } }
+        public ICommand Start_Each { get { return new DelegateCommand(start_each); } }
+        public ICommand Start_total { get { return new DelegateCommand(start_total); } }
+        public ICommand Stop_Thread { get { return new DelegateCommand(stop_Thread); } }
         /// <summary>
         /// Bound straight to Updater.Update; nothing on this view model changes around it.
         /// </summary>
-        public ICommand Update { get { return new DelegateCommand(new Action(the_Updater.Update)); } }
-        public ICommand Clock_Start { get { return new DelegateCommand(new Action(start_clock)); } }
-        public ICommand Clock_Stop { get { return new DelegateCommand(new Action(stop_clock)); } }
+        public ICommand Update { get { return new DelegateCommand(the_Updater.Update); } }
+        public ICommand Clock_Start { get { return new DelegateCommand(start_clock); } }
+        public ICommand Clock_Stop { get { return new DelegateCommand(stop_clock); } }
 
         /// <summary>
         /// Stops both the monitor thread and Sysmon before launching the clock program, so the
@@ -726,13 +726,13 @@ namespace Chroma_Rework.Pages.ViewModel
 
         //music stuff
 
-        public ICommand start_lightning { get { return new DelegateCommand(new Action(music_light)); } }
+        public ICommand start_lightning { get { return new DelegateCommand(music_light); } }
         /// <summary>
         /// Export and both profile commands call the soundboard model directly; only importing a
         /// loop needs the refresh below.
         /// </summary>
-        public ICommand Exportloop { get { return new DelegateCommand(new Action(the_Soundboar_Model.export_loop)); } }
-        public ICommand Importloop { get { return new DelegateCommand(new Action(import_and_property_change)); } }
+        public ICommand Exportloop { get { return new DelegateCommand(the_Soundboar_Model.export_loop); } }
+        public ICommand Importloop { get { return new DelegateCommand(import_and_property_change); } }
         /// <summary>
         /// Importing replaces the bindings, so every tooltip property is raised again afterwards.
         /// </summary>
@@ -741,9 +741,9 @@ namespace Chroma_Rework.Pages.ViewModel
             the_Soundboar_Model.import_loop();
             OnPropertyChanged(String.Empty);
         }
-        public ICommand ExportProfile { get { return new DelegateCommand(new Action(the_Soundboar_Model.export_profile)); } }
-        public ICommand ImportProfile { get { return new DelegateCommand(new Action(the_Soundboar_Model.import_profile)); } }
-        public ICommand stop_lightning { get { return new DelegateCommand(new Action(stop_music)); } }
+        public ICommand ExportProfile { get { return new DelegateCommand(the_Soundboar_Model.export_profile); } }
+        public ICommand ImportProfile { get { return new DelegateCommand(the_Soundboar_Model.import_profile); } }
+        public ICommand stop_lightning { get { return new DelegateCommand(stop_music); } }
 
         /// <summary>
         /// The flag is set before the thread starts, so light_it sees it set when it begins.
